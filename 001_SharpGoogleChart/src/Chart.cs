@@ -119,7 +119,9 @@ namespace SharpGoogleChart
             // A blank title omits both the title and its style. Title must not be null.
             if (title.Trim().Length > 0)
             {
-                // Spaces become "+" and carriage returns "|", e.g. "Sales 2008" → "Sales+2008".
+                // "&" becomes "%26", spaces "+" and carriage returns "|", e.g. "Sales 2008" →
+                // "Sales+2008".
+                title = title.Replace("&", "%26");
                 title = title.Replace(' ', '+');
                 title = title.Replace('\r', '|');
                 returnval += "&chtt=" + title;

@@ -3,6 +3,7 @@ namespace SharpGoogleChart
     /// <summary>
     /// Chart area wrapper
     /// </summary>
+    [System.ComponentModel.TypeConverter(typeof(GenericConverter<ChartSize>))]
     public class ChartSize
     {
 
