@@ -16,8 +16,8 @@ namespace SharpGoogleChart.Tests
 
         public ChartTests()
         {
-            // Text encoding and fill widths print in the current culture.
-            CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+            // A culture with a decimal comma: addresses must still carry a decimal point.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
         }
 
         [Fact]
@@ -25,8 +25,8 @@ namespace SharpGoogleChart.Tests
         {
             LineChart chart = new LineChart();
             chart.ChartLegend.Labels.Add("a");
-            chart.ChartLegend.Labels.Add("b");
-            Assert.Equal(Service + "?cht=lxy&chs=250x100&chdl=a|b", chart.ToString());
+            chart.ChartLegend.Labels.Add("b & c");
+            Assert.Equal(Service + "?cht=lxy&chs=250x100&chdl=a|b+%26+c", chart.ToString());
         }
 
         [Fact]
@@ -34,8 +34,8 @@ namespace SharpGoogleChart.Tests
         {
             PieChart chart = new PieChart();
             chart.AddItem("Oscar", 75);
-            chart.AddItem("Nina", 25);
-            Assert.Equal(Service + "?cht=p3&chd=t:75.0,25.0&chl=Oscar|Nina&chs=250x100", chart.ToString());
+            chart.AddItem("Nina & Co", 25);
+            Assert.Equal(Service + "?cht=p3&chd=t:75.0,25.0&chl=Oscar|Nina+%26+Co&chs=250x100", chart.ToString());
             chart.PieChartType = PieChartType.TwoDimensional;
             Assert.StartsWith(Service + "?cht=p&chd=", chart.ToString());
         }
@@ -70,7 +70,7 @@ namespace SharpGoogleChart.Tests
         public void SharedPropertiesFollowTheType()
         {
             ScatterChart chart = new ScatterChart();
-            chart.Title = "Oscar & Paul\rValues";
+            chart.Title = "Oscar & Paul\r#1 100% Café";
             chart.TitleColor = Color.Red;
             chart.TitleFontSize = 12;
             chart.Colors.Add(Color.Blue);
@@ -79,7 +79,7 @@ namespace SharpGoogleChart.Tests
             chart.ChartFills.Add(solid);
             chart.ChartFills.Add(new ChartFillSolid());
             chart.Size = new ChartSize(300, 150);
-            Assert.Equal(Service + "?cht=s&chtt=Oscar+%26+Paul|Values&chts=FF0000,12&chco=0000FF&chf=bg,s,FFFF00,bg,s,FFFFFF&chs=300x150", chart.ToString());
+            Assert.Equal(Service + "?cht=s&chtt=Oscar+%26+Paul|%231+100%25+Caf%c3%a9&chts=FF0000,12&chco=0000FF&chf=bg,s,FFFF00|bg,s,FFFFFF&chs=300x150", chart.ToString());
         }
 
         [Fact]
@@ -100,13 +100,15 @@ namespace SharpGoogleChart.Tests
             ChartFillGradient gradient = new ChartFillGradient();
             gradient.Colors.Add(new LinearGradientColor(Color.Navy, 0.25m));
             Assert.Equal("bg,lg,0,000080,0.25", gradient.ToString());
+            gradient.Colors.Add(new LinearGradientColor(Color.White, 1));
+            Assert.Equal("bg,lg,0,000080,0.25,FFFFFF,1", gradient.ToString());
 
             ChartFillStripes stripes = new ChartFillStripes();
             stripes.ChartFillArea = ChartFillArea.Chart;
             stripes.Angle = 45;
             stripes.Colors.Add(new LinearStripeColor(Color.Red, 0.2m));
             stripes.Colors.Add(new LinearStripeColor(Color.White, 0.2m));
-            Assert.Equal("c,ls,45,FF0000,0.2|FFFFFF,0.2", stripes.ToString());
+            Assert.Equal("c,ls,45,FF0000,0.2,FFFFFF,0.2", stripes.ToString());
         }
 
         [Fact]
@@ -154,6 +156,7 @@ namespace SharpGoogleChart.Tests
             Assert.Equal("&chd=s:Aa9", Encoder.Encode(new int[] { 0, 26, 61 }));
             Assert.Equal("&chd=t:12.3,4.0", Encoder.Encode(new decimal[] { 12.34m, 4 }));
             Assert.Equal("&chd=e:..", Encoder.Encode(new int[] { 4095 }));
+            Assert.Equal("&chd=e:..gA", Encoder.Encode(new int[] { 5000, 2500 }));
         }
 
         [Fact]
@@ -177,6 +180,8 @@ namespace SharpGoogleChart.Tests
             Assert.Equal("&chd=e:AKAU,A8,A9", Encoder.Encode(list));
             list[2] = new decimal[] { 1.5m };
             Assert.Equal("&chd=e:AKAU,A8,AC", Encoder.Encode(list));
+            list[0] = new decimal[] { 5000 };
+            Assert.Equal("&chd=e:..,Ax,AC", Encoder.Encode(list));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Web;
 
 namespace SharpGoogleChart
 {
@@ -107,11 +108,11 @@ namespace SharpGoogleChart
             }
             foreach (ChartFill fill in ChartFills)
             {
-                fillstr += fill.ToString() + ",";
+                fillstr += fill.ToString() + "|";
             }
             if (fillstr.Length > 0)
             {
-                fillstr = fillstr.Remove(fillstr.LastIndexOf(","));
+                fillstr = fillstr.Remove(fillstr.LastIndexOf("|"));
             }
 
             string returnval = string.Empty;
@@ -119,11 +120,10 @@ namespace SharpGoogleChart
             // A blank title omits both the title and its style. Title must not be null.
             if (title.Trim().Length > 0)
             {
-                // "&" becomes "%26", spaces "+" and carriage returns "|", e.g. "Sales 2008" →
-                // "Sales+2008".
-                title = title.Replace("&", "%26");
-                title = title.Replace(' ', '+');
-                title = title.Replace('\r', '|');
+                // The title is URL-encoded, so spaces become "+" and "&" "%26"; carriage returns
+                // become "|", e.g. "Sales 2008" → "Sales+2008".
+                title = HttpUtility.UrlEncode(title);
+                title = title.Replace("%0d", "|");
                 returnval += "&chtt=" + title;
                 returnval += "&chts=" + ColorConvert.GetHex(this.TitleColor) + "," + this.TitleFontSize;
             }

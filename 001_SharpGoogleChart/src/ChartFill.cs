@@ -93,7 +93,7 @@ namespace SharpGoogleChart
         public override string ToString()
         {
             // The base fill contributes nothing, so it adds an empty entry to the chart's
-            // comma-joined fill list.
+            // "|"-joined fill list.
             return string.Empty;
         }
     }

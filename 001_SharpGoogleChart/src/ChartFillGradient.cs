@@ -71,16 +71,16 @@ namespace SharpGoogleChart
         /// </returns>
         public override string ToString()
         {
-            // Each colour's own text is joined with "|". With no colours the text ends in a bare
+            // Each colour's own text is joined with ",". With no colours the text ends in a bare
             // comma after the angle, e.g. "bg,lg,0,".
             string color = string.Empty;
             foreach (LinearGradientColor col in Colors)
             {
-                color += col.ToString() + "|";
+                color += col.ToString() + ",";
             }
             if (color.Length > 0)
             {
-                color = color.Remove(color.LastIndexOf("|"));
+                color = color.Remove(color.LastIndexOf(","));
             }
             return GetChartFillArea(ChartFillArea) + "," + GetChartFillType(ChartFillType) + "," + Angle + "," + color;
         }

@@ -73,16 +73,16 @@ namespace SharpGoogleChart
         /// </returns>
         public override string ToString()
         {
-            // Stripes are joined with "|" and the trailing one is dropped. With no stripes the
+            // Stripes are joined with "," and the trailing one is dropped. With no stripes the
             // text ends in a bare comma after the angle, e.g. "c,ls,45,".
             string color = string.Empty;
             foreach (LinearStripeColor col in Colors)
             {
-                color += col.ToString() + "|";
+                color += col.ToString() + ",";
             }
             if (color.Length > 0)
             {
-                color = color.Remove(color.LastIndexOf("|"));
+                color = color.Remove(color.LastIndexOf(","));
             }
             return GetChartFillArea(ChartFillArea) + "," + GetChartFillType(ChartFillType) + "," + Angle + "," + color;
         }

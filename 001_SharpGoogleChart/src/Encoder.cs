@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace SharpGoogleChart
@@ -35,7 +36,7 @@ namespace SharpGoogleChart
             else
             {
                 // Extended Encode
-                returnvalue = ENCODE_EXTENDED + EncodeExtended(values);
+                returnvalue = ENCODE_EXTENDED + EncodeExtended(values, GetLargestValue(values));
             }
 
             return returnvalue;
@@ -64,7 +65,7 @@ namespace SharpGoogleChart
                 else
                 {
                     // Extended Encode
-                    return ENCODE_EXTENDED + EncodeExtended(ConvertDecimalArrayToIntArray(values));
+                    return ENCODE_EXTENDED + EncodeExtended(ConvertDecimalArrayToIntArray(values), val);
                 }
             }
             else
@@ -116,7 +117,7 @@ namespace SharpGoogleChart
                 // Extended Encode
                 foreach (decimal[] d in list)
                 {
-                    returnvalue += EncodeExtended(ConvertDecimalArrayToIntArray(d)) + ",";
+                    returnvalue += EncodeExtended(ConvertDecimalArrayToIntArray(d), largestvalue) + ",";
                 }
                 if (returnvalue.Length > 0)
                 {
@@ -165,9 +166,9 @@ namespace SharpGoogleChart
             string returnval = String.Empty;
             foreach (decimal i in values)
             {
-                // "n1" rounds to one decimal place using the current culture's separators, e.g.
-                // 12.34 → "12.3".
-                returnval += i.ToString("n1") + ",";
+                // "n1" rounds to one decimal place with a "." decimal point whatever the culture,
+                // e.g. 12.34 → "12.3".
+                returnval += i.ToString("n1", CultureInfo.InvariantCulture) + ",";
             }
             {
                 if (returnval.Length > 0)
@@ -182,7 +183,8 @@ namespace SharpGoogleChart
         /// Encodes the extended.
         /// </summary>
         /// <param name="values">The values.</param>
-        private static string EncodeExtended(Int32[] values)
+        /// <param name="largestvalue">The largest value across all series.</param>
+        private static string EncodeExtended(Int32[] values, decimal largestvalue)
         {
             // The 64 symbols are the simple set followed by "-" and ".".
             List<string> chars = new List<string>();
@@ -201,7 +203,8 @@ namespace SharpGoogleChart
             chars.Add("-");
             chars.Add(".");
             // Pairs give 4096 codes, where value v maps to symbol[v / 64] + symbol[v % 64]. For
-            // example 65 → "BB" and 4095 → "..".
+            // example 65 → "BB" and 4095 → "..". When the largest value is above 4095, every value
+            // is scaled in proportion so that the largest becomes 4095.
             List<string> newchars = new List<string>();
             foreach (string str in chars)
             {
@@ -218,7 +221,7 @@ namespace SharpGoogleChart
             string returnval = string.Empty;
             foreach (int i in values)
             {
-                returnval += charsarray[i];
+                returnval += charsarray[largestvalue > 4095 ? Convert.ToInt32(i * 4095m / largestvalue) : i];
             }
             return returnval;
         }
@@ -249,7 +252,7 @@ namespace SharpGoogleChart
             {
                 // A decimal keeps its scale, so 2.0m prints as "2.0" and counts as fractional even
                 // though its value is whole.
-                string s = d.ToString();
+                string s = d.ToString(CultureInfo.InvariantCulture);
                 if (s.IndexOf(".") > -1)
                 {
                     return true;

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 
 namespace SharpGoogleChart
 {
@@ -64,8 +65,8 @@ namespace SharpGoogleChart
         public override string ToString()
         {
             // One stripe entry as "hexcolour,width". The stripe fill joins several of these with
-            // "|". Width is printed in the current culture's number format.
-            return ColorConvert.GetHex(Color) + "," + Width;
+            // ",". Width is printed with a "." decimal point whatever the culture.
+            return ColorConvert.GetHex(Color) + "," + Width.ToString(CultureInfo.InvariantCulture);
         }
     }
 }

@@ -15,7 +15,7 @@ namespace SharpGoogleChart
 
         public override Type ComponentType { get { return typeof(T); } }
 
-        public override bool IsReadOnly { get { return false; } }
+        public override bool IsReadOnly { get { return true; } }
 
         public override Type PropertyType { get { return typeof(T); } }
 

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Web;
 
 namespace SharpGoogleChart
 {
@@ -30,7 +31,7 @@ namespace SharpGoogleChart
                 foreach (string item in Labels)
                 {
 
-                    chartItems += item + "|";
+                    chartItems += HttpUtility.UrlEncode(item) + "|";
 
                 }
 

@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Globalization;
 
 namespace SharpGoogleChart
 {
@@ -60,7 +61,7 @@ namespace SharpGoogleChart
         {
             // Only red, green and blue are written, so alpha is dropped; Color.Red with offset
             // 0.5m gives "FF0000,0.5".
-            return ColorConvert.GetHex(this.Color) + "," + this.Offset;
+            return ColorConvert.GetHex(this.Color) + "," + this.Offset.ToString(CultureInfo.InvariantCulture);
         }
 
     }

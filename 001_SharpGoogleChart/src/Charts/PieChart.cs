@@ -2,6 +2,7 @@ namespace SharpGoogleChart.Charts
 {
     using System;
     using System.Collections.Generic;
+    using System.Web;
 
     /// <summary>
     /// Pie Chart
@@ -72,7 +73,7 @@ namespace SharpGoogleChart.Charts
 
             foreach (string item in list.ToArray())
             {
-                chartItems += item + "|";
+                chartItems += HttpUtility.UrlEncode(item) + "|";
             }
 
             if (chartItems.Length > 0)
