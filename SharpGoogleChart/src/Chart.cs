@@ -135,10 +135,8 @@ namespace SharpGoogleChart
             {
                 returnval += "&chf=" + fillstr;
             }
-            string size = string.Empty;
             // The default size gives "&chs=250x100".
-            size = Size.Width + "x" + Size.Height;
-            returnval += "&chs=" + size;
+            returnval += "&chs=" + Size.Width + "x" + Size.Height;
 
             return returnval;
         }

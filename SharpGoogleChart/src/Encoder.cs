@@ -135,11 +135,11 @@ namespace SharpGoogleChart
         {
             List<string> chars = new List<string>();
             // Symbol order is A–Z, a–z, 0–9, so 0 → "A", 26 → "a" and 61 → "9".
-            for (int x = (int)'A'; x <= (int)'Z'; x++)
+            for (int x = 'A'; x <= 'Z'; x++)
             {
                 chars.Add(Convert.ToChar(x).ToString());
             }
-            for (int x = (int)'a'; x <= (int)'z'; x++)
+            for (int x = 'a'; x <= 'z'; x++)
             {
                 chars.Add(Convert.ToChar(x).ToString());
             }
@@ -188,11 +188,11 @@ namespace SharpGoogleChart
         {
             // The 64 symbols are the simple set followed by "-" and ".".
             List<string> chars = new List<string>();
-            for (int x = (int)'A'; x <= (int)'Z'; x++)
+            for (int x = 'A'; x <= 'Z'; x++)
             {
                 chars.Add(Convert.ToChar(x).ToString());
             }
-            for (int x = (int)'a'; x <= (int)'z'; x++)
+            for (int x = 'a'; x <= 'z'; x++)
             {
                 chars.Add(Convert.ToChar(x).ToString());
             }

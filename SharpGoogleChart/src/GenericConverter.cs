@@ -204,14 +204,13 @@ namespace SharpGoogleChart
 
                     if (destinationType == typeof(string))
                     {
-                        T _value = (T)value;
                         if (culture == null)
                         {
                             culture = CultureInfo.CurrentCulture;
                         }
                         // Read-only properties leave a null slot that is skipped when joining.
                         // Example with "," as separator: "Color=[Red],Width=[0.5]".
-                        PropertyInfo[] _properties = (_value.GetType().GetProperties());
+                        PropertyInfo[] _properties = value.GetType().GetProperties();
                         string separator = culture.TextInfo.ListSeparator[0].ToString();
                         string[] values = new string[_properties.Length];
                         for (int i = 0; i < _properties.Length; i++)

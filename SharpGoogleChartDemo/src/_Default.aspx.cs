@@ -38,7 +38,7 @@ namespace SharpGoogleChartDemo
             piechart.AddItem("Paul", 25);
             piechart.AddItem("Vera", 25);
             ChartFillGradient cfg = new ChartFillGradient();
-            cfg.Colors.Add(new LinearGradientColor(Color.Navy, (decimal)0.25));
+            cfg.Colors.Add(new LinearGradientColor(Color.Navy, 0.25m));
             piechart.ChartFills.Add(cfg);
             piechartimage.ImageUrl = piechart.ToString();
             this.Controls.Add(piechartimage);
