@@ -25,10 +25,11 @@ namespace SharpGoogleChart
         public static string Encode(Int32[] values)
         {
             string returnvalue = string.Empty;
+            decimal val = GetLargestValue(values);
             // Simple encoding has one symbol for each value from 0 to 61. Larger values need the
             // two-character extended form. Values must not be negative, because they index the
             // symbol table directly.
-            if (GetLargestValue(values) <= 61)
+            if (val <= 61)
             {
                 // Simple Encode
                 returnvalue = ENCODE_SIMPLE + EncodeSimple(values);
@@ -36,7 +37,7 @@ namespace SharpGoogleChart
             else
             {
                 // Extended Encode
-                returnvalue = ENCODE_EXTENDED + EncodeExtended(values, GetLargestValue(values));
+                returnvalue = ENCODE_EXTENDED + EncodeExtended(values, val);
             }
 
             return returnvalue;
@@ -56,7 +57,7 @@ namespace SharpGoogleChart
             if (FindAnyDecimalPoints(values) == true || val >= 61)
             {
                 // Text Encode
-                if (GetLargestValue(values) <= 100)
+                if (val <= 100)
                 {
                     // Text Encode
 
